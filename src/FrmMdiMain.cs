@@ -466,6 +466,7 @@ namespace GarbeLia
                     this.Close();
                 }
 
+                sendIP = ini.ReadValue("系统设置", "注册服务器IP", sendIP);
                 //判断有没有注册信息
                 if (!GetRegInfo(regName))
                 {
@@ -689,7 +690,7 @@ namespace GarbeLia
                 {
                     if (gInfo != null)
                     {
-                        if (gInfo.RegType == "Success")
+                        if (gInfo.RetType == "Success")
                         {
                             gInfo.IsWeb = 0;
                             rsInfo = gInfo;
@@ -776,7 +777,7 @@ namespace GarbeLia
                     }
                     _runing = ClassCkReg.CheckReg(ref rsInfo);
                 }
-                if (!_runing) TsButStop.PerformClick();
+                if (!_runing && TsButStop.Enabled) TsButStop.PerformClick();
 
                 string _strServerState = (!TsButBegin.Enabled ? "服务运行中" : "服务停止");
                 tsLbl1.Text = string.Format("{0}【{1}:{2}】", _strServerState, ServerIP, ServerPort);
