@@ -1137,6 +1137,10 @@ namespace GarbeLia
         {
             FrmKeySet frm = new FrmKeySet() { NewOrOld = NewOrOld.ToDictionary(d => d.Mkbh, d => d.NewOld) };
             var rt = frm.ShowDialog();
+            if (rt != DialogResult.OK) return;
+            rsInfo.DtRegInfo.ForEach(d => { if (frm.NewOrOld.TryGetValue(d.Remark, out bool isNew)) d.KeyVerson = isNew ? "2.0" : "1.0"; });
+            SetKeyVerson();
+            CreateDesFile(regName);
         }
 
         private void tsmCheckRegister_Click(object sender, EventArgs e)

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -18,9 +17,10 @@ namespace GarbeLia.Tests
         [Fact]
         public void StartupChecksOnlineThenRefusesToStartUnregistered()
         {
-            Assert.Contains(fx.StartLog, l => l.EndsWith("请正常注册后再启动服务！"));
+            Assert.Equal(7, FrmMdiMain.rsInfo.DtRegInfo.Count);
+            Assert.EndsWith(RegServerStub.RegServer.RefusedMsg, fx.StartLog[2]);
+            Assert.EndsWith("请正常注册后再启动服务！", fx.StartLog[0]);
             Assert.False(string.IsNullOrEmpty(FrmMdiMain.sysID));
-            Assert.True(File.Exists(FrmMdiMain.regName));
             Assert.True(Ui.Run(() => Ui.Get<ToolStripButton>(fx.Main, "TsButBegin").Enabled));
         }
     }

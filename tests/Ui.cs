@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -45,9 +46,9 @@ namespace GarbeLia.Tests
         }
 
         /// <summary>
-        /// 在界面线程上运行，关闭期间弹出的消息框，返回消息框个数
+        /// 在界面线程上运行，关闭期间弹出的消息框，返回消息框个数；dialog操作弹出的模式窗体
         /// </summary>
-        public static int Boxes(Action action)
+        public static int Boxes(Action action, Action<Form> dialog = null)
         {
             int count = 0;
             Run(() =>
@@ -55,10 +56,19 @@ namespace GarbeLia.Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        count++;
-                        f.Close();
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            count++;
+                            f.Close();
+                        }
+                        else if (dialog != null && f.Modal)
+                        {
+                            Action<Form> drive = dialog;
+                            dialog = null;
+                            drive(f);
+                        }
                     }
                 };
                 timer.Start();
@@ -108,6 +118,7 @@ namespace GarbeLia.Tests
         public MainFixture()
         {
             File.Delete(FrmMdiMain.regName);
+            new RegServerStub.RegServer(Path.Combine(Dir, "products.json")).Start(IPAddress.Loopback, 6007);
             Ui.Run(() =>
             {
                 Main = new FrmMdiMain();
@@ -125,10 +136,15 @@ namespace GarbeLia.Tests
             return Ui.Run(() => Ui.Get<ListBox>(Main, "lstRunningInfo").Items.Cast<string>().ToList());
         }
 
+        public void RestoreIni()
+        {
+            File.WriteAllText(IniPath, iniText);
+        }
+
         public void Dispose()
         {
             Ui.Run(() => Main.Dispose());
-            File.WriteAllText(IniPath, iniText);
+            RestoreIni();
             File.Delete(FrmMdiMain.regName);
             if (Directory.Exists(Path.Combine(Dir, "Log"))) Directory.Delete(Path.Combine(Dir, "Log"), true);
         }

@@ -45,17 +45,15 @@ namespace GarbeLia.MDIFrom
 			int isWeb = rbWeb.Checked ? 0 : 1;
 			FrmMdiMain.rsInfo.In_dwmch = name;
 			FrmMdiMain.rsInfo.IsWeb = isWeb;
-			bool done = true;
 			if (isWeb == 0)
 			{
 				FrmMdiMain.rsInfo.RegType = "Reg";
 				RegStrInfo gInfo = FrmMdiMain.SendReg(FrmMdiMain.rsInfo);
-				done = gInfo?.RetType == "Success";
 				if (gInfo == null)
 				{
 					MessageBox.Show("请求注册，网络链接超时，请重试！");
 				}
-				else if (done)
+				else if (gInfo.RetType == "Success")
 				{
 					gInfo.In_dwmch = name;
 					gInfo.IsWeb = isWeb;
@@ -72,11 +70,8 @@ namespace GarbeLia.MDIFrom
 				FrmMdiMain.GetRegFile();
 			}
 			FrmMdiMain.CreateDesFile(FrmMdiMain.regName);
-			if (done)
-			{
-				this.DialogResult = DialogResult.OK;
-				this.Close();
-			}
+			this.DialogResult = DialogResult.OK;
+			this.Close();
 		}
 
 		protected override void Dispose(bool disposing)
