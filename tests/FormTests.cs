@@ -8,13 +8,6 @@ namespace GarbeLia.Tests
     [Collection("main")]
     public class FormTests
     {
-        private readonly MainFixture fx;
-
-        public FormTests(MainFixture fx)
-        {
-            this.fx = fx;
-        }
-
         /// <summary>
         /// 显示窗体，填写控件后点击按钮，返回弹出的消息框个数
         /// </summary>
