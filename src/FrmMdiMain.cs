@@ -175,7 +175,7 @@ namespace GarbeLia
                             blnSucceful = true;
                             k++;
                         }
-                    } while (ret != "continue" && k < 400);
+                    } while (ret != "continue" && blnSucceful && k < 400);
                     if (ret != "continue")
                     {
                         if (k == 0)
@@ -1249,9 +1249,12 @@ namespace GarbeLia
             {
                 e.DrawBackground();
             }
-            e.Graphics.DrawString(text0, new Font("宋体", 9), Brushes.Black, r.X, r.Y);
-            e.Graphics.DrawString(text1, new Font("宋体", 9), Brushes.Black, r.X, r.Y + 20);
-            e.Graphics.DrawString(text2, new Font("宋体", 9), Brushes.Black, r.X + 150, r.Y + 20);
+            using (Font font = new Font("宋体", 9))
+            {
+                e.Graphics.DrawString(text0, font, Brushes.Black, r.X, r.Y);
+                e.Graphics.DrawString(text1, font, Brushes.Black, r.X, r.Y + 20);
+                e.Graphics.DrawString(text2, font, Brushes.Black, r.X + 150, r.Y + 20);
+            }
         }
 
         private void rSAToolStripMenuItem_Click(object sender, EventArgs e)
