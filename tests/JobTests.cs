@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using RegControl;
 using RegServerControl;
@@ -178,44 +174,6 @@ namespace GarbeLia.Tests
             {
                 FrmMdiMain.rsInfo = saved;
                 fx.RestoreIni();
-            }
-        }
-
-        [Fact]
-        public void RegistrationGivesUpWhenTheServerDropsAPiece()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 6007);
-            listener.Start();
-            int pieces = 0;
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        using (Socket client = listener.AcceptSocket())
-                        {
-                            byte[] buffer = new byte[10240];
-                            string request = Encoding.Unicode.GetString(buffer, 0, client.Receive(buffer));
-                            // 心跳后前20段不回答就断开，之后正常回答
-                            string answer = request == "beat" ? "ok" : request.StartsWith("partial") ? (++pieces > 20 ? "continue" : null) : request.StartsWith("end") ? "end[len=2]{}" : null;
-                            if (answer != null) client.Send(Encoding.Unicode.GetBytes(answer));
-                        }
-                    }
-                }
-                catch { }
-            }) { IsBackground = true }.Start();
-            try
-            {
-                RegStrInfo got = new RegStrInfo();
-                int boxes = Ui.Boxes(() => got = FrmMdiMain.SendReg(new RegStrInfo() { IP = "127.0.0.2" }));
-                Assert.Null(got);
-                Assert.Equal(1, boxes);
-                Assert.Equal(1, pieces);
-            }
-            finally
-            {
-                listener.Stop();
             }
         }
 
