@@ -31,7 +31,7 @@ namespace GarbeLia
             this.StartPosition = FormStartPosition.CenterScreen;
         }
         #region 注册处理
-        public static RegServerControl.RegStrInfo rsInfo = null;//注册信息
+        public static RegStrInfo rsInfo = null;//注册信息
         public static string regName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SKWmsInfo.Dll");
         private static List<NewOrOld> NewOrOld=new List<NewOrOld>();
         public  static IniReadorWrite ini = new IniReadorWrite(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WmsRegServerSet.INI"));
@@ -158,8 +158,7 @@ namespace GarbeLia
                 for (int i = 0; i < rData.Length; i += 100)
                 {
                     int subLen = ((rData.Length - i) > 100 ? 100 : (rData.Length - i));
-                    string sendStr = "";
-                    sendStr = @"partial[len=" + (guId.Length + subLen) + "]" + guId + @"" + rData.Substring(i, subLen);
+                    string sendStr = @"partial[len=" + (guId.Length + subLen) + "]" + guId + @"" + rData.Substring(i, subLen);
                     string ret;
                     int k = 0;
                     do
@@ -501,7 +500,7 @@ namespace GarbeLia
             }
             catch (Exception ex)
             {
-                RegServerControl.ShowMsgbox.Show(ex.Message);
+                ShowMsgbox.Show(ex.Message);
             }
 
 
@@ -513,15 +512,12 @@ namespace GarbeLia
             ServerPort = int.Parse(ini.ReadValue("系统设置", "端口", "6000"));
             ServerIP = ini.ReadValue("系统设置", "服务器IP", "");
             IPHostEntry addrEntry = Dns.GetHostEntry(Dns.GetHostName());
-            string[] ipAddreess = new string[addrEntry.AddressList.Length];
-            int i = 0;
             tsCobIP.Items.Clear();
             foreach (IPAddress ipa in addrEntry.AddressList)
             {
                 if (ipa.AddressFamily == AddressFamily.InterNetwork)
                 {
                     tsCobIP.Items.Add( ipa.ToString());
-                    i++;
                 }
             }
             if ("" == ServerIP)
@@ -725,7 +721,7 @@ namespace GarbeLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -804,8 +800,7 @@ namespace GarbeLia
             {
                 DESFileClass.DecryptFile(filename, filePath, "<DES_FILE_PASSWORD>");
 
-                RegStrInfo bInfo;
-                bInfo = JsonConvert.DeserializeObject<RegStrInfo>(File.ReadAllText(filePath));//反序列化成对象
+                RegStrInfo bInfo = JsonConvert.DeserializeObject<RegStrInfo>(File.ReadAllText(filePath));//反序列化成对象
                 if (DateTime.Compare(DateTime.Parse(bInfo.In_serverDate), DateTime.Now) < 0)
                 {
                     bInfo.In_serverDate = DateTime.Now.ToString("yyyy-MM-dd");
@@ -1004,7 +999,7 @@ namespace GarbeLia
                          connStr
                          );
                             }
-                            recStr = RegServerControl.ClassDesPwd.DesEncrypt(recStr, keyOldNew.ContainsKey(remark) ? keyOldNew[remark] : secondKey);
+                            recStr = ClassDesPwd.DesEncrypt(recStr, keyOldNew.ContainsKey(remark) ? keyOldNew[remark] : secondKey);
                         }
                         else
                         {
@@ -1079,7 +1074,7 @@ namespace GarbeLia
             str += this.Text + "\t设计：示例软件有限公司\r\n";
             System.Reflection.Assembly version = System.Reflection.Assembly.GetExecutingAssembly();
             str += "程序集版本：" + version.GetName().Version.ToString() + "\n";
-            str += "文件版本：" + Application.ProductVersion.ToString() + "\n";
+            str += "文件版本：" + Application.ProductVersion + "\n";
             MessageBox.Show(null, str, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -1126,9 +1121,7 @@ namespace GarbeLia
 
         private void 数据库设置SToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string dbtype = "SKWMS";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "SKWMS" }.ShowDialog();
 
 
         }
@@ -1203,7 +1196,7 @@ namespace GarbeLia
                     {
                         string regFilePath = d.FileName;
                         string encryptStr = File.ReadAllText(regFilePath);
-                        rsInfo = JsonConvert.DeserializeObject<RegStrInfo>(RegServerControl.RSASample.Decrypt(privateKey, encryptStr));
+                        rsInfo = JsonConvert.DeserializeObject<RegStrInfo>(RSASample.Decrypt(privateKey, encryptStr));
                         CreateDesFile(regName);
                         TsButBegin.PerformClick();
                     }
@@ -1231,7 +1224,6 @@ namespace GarbeLia
             string text1 = lv.SubItems[1].Text;
             string text2 = lv.SubItems[2].Text;
             bool res = int.TryParse(lv.SubItems[3].Text, out int day);
-            if (!res) day = 0;
             Rectangle r = e.Bounds;
             if (!res)
             {
@@ -1259,50 +1251,38 @@ namespace GarbeLia
 
         private void rSAToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RegServerControl.RSASample rsa = new RegServerControl.RSASample();
+            RSASample rsa = new RSASample();
             rsa.GetKeyPair1();
         }
 
         private void tsmTmsDbSetting_Click(object sender, EventArgs e)
         {
-            string dbtype = "TMS";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "TMS" }.ShowDialog();
         }
 
         private void tsmOmsDbSetting_Click(object sender, EventArgs e)
         {
-            string dbtype = "OMS";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "OMS" }.ShowDialog();
         }
 
         private void tsmCWJKDBSetting_Click(object sender, EventArgs e)
         {
-            string dbtype = "CWPZ";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "CWPZ" }.ShowDialog();
         }
 
         private void tsmYjdyDbSetting_Click(object sender, EventArgs e)
         {
-            string dbtype = "JZDY";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "JZDY" }.ShowDialog();
         }
 
         private void tsmHandMoveQd_Click(object sender, EventArgs e)
         {
-            string dbtype = "SDQD";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "SDQD" }.ShowDialog();
         }
 
         private void tsmWES_Click(object sender, EventArgs e)
         {
-            string dbtype = "WES";
-            FrmDataBaseIni frm = new FrmDataBaseIni() { DbType = dbtype };
-            var rt = frm.ShowDialog();
+            new FrmDataBaseIni() { DbType = "WES" }.ShowDialog();
         }
     }
 }
