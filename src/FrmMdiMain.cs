@@ -158,7 +158,7 @@ namespace GarbeLia
                 for (int i = 0; i < rData.Length; i += 100)
                 {
                     int subLen = ((rData.Length - i) > 100 ? 100 : (rData.Length - i));
-                    string sendStr = @"partial[len=" + (guId.Length + subLen) + "]" + guId + @"" + rData.Substring(i, subLen);
+                    string sendStr = "partial[len=" + (guId.Length + subLen) + "]" + guId + rData.Substring(i, subLen);
                     string ret;
                     int k = 0;
                     do
@@ -196,7 +196,7 @@ namespace GarbeLia
                     int index1 = 0;
                     do
                     {
-                        ret = sendSocket("end[len=" + (guId.Length + (index.ToString().Length)) + "]" + guId + "" + index, svrIpe);
+                        ret = sendSocket("end[len=" + (guId.Length + index.ToString().Length) + "]" + guId + index, svrIpe);
                         if (!string.IsNullOrEmpty(ret))
                         {
                             string patten = @"^(continue|end|retry)\[len=(\d+)\]([\s\S]+)$";
@@ -245,7 +245,7 @@ namespace GarbeLia
             int index = 0;
             do
             {
-                ret = sendSocket("AllProduct" + "[len=" + (32 + (index.ToString().Length)) + "]" + guId + "" + index, _svrIpe);
+                ret = sendSocket("AllProduct[len=" + (guId.Length + index.ToString().Length) + "]" + guId + index, _svrIpe);
                 string patten = @"^(continue|end|retry)\[len=(\d+)\]([\s\S]+)$";
                 if (Regex.IsMatch(ret, patten))
                 {
