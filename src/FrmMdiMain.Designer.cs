@@ -544,7 +544,7 @@ namespace GarbeLia {
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMdiMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMdiMain_FormClosed);
             this.Load += new System.EventHandler(this.FrmMdiMain_Load);
-            this.Resize += new System.EventHandler(this.FrmMain_Resize);
+            this.Resize += new System.EventHandler(this.FrmMdiMain_Resize);
             statusStripMain.ResumeLayout(false);
             statusStripMain.PerformLayout();
             this.menuStripMain.ResumeLayout(false);

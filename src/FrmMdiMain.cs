@@ -77,23 +77,23 @@ namespace GarbeLia
                     streamTime = 5000;
                 }
                 TimeoutObject.Reset();
-                Socket mSocket1 = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                mSocket1.BeginConnect(svrIpe, asyncResult =>
+                Socket mSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                mSocket.BeginConnect(svrIpe, asyncResult =>
                 {
                     TimeoutObject.Set();
-                }, mSocket1);
+                }, mSocket);
 
-                if (TimeoutObject.WaitOne(streamTime, false) && mSocket1.Connected)
+                if (TimeoutObject.WaitOne(streamTime, false) && mSocket.Connected)
                 {
                     byte[] rDataBytes = System.Text.Encoding.Unicode.GetBytes(rData);
-                    if (mSocket1 != null)
+                    if (mSocket != null)
                     {
-                        mSocket1.Send(rDataBytes);
+                        mSocket.Send(rDataBytes);
                     }
                     byte[] buffer = new byte[10240];
-                    mSocket1.Receive(buffer);
+                    mSocket.Receive(buffer);
                     string sMessage = System.Text.Encoding.Unicode.GetString(buffer).Replace("\0", "");
-                    mSocket1.Close();
+                    mSocket.Close();
                     return sMessage;
                 }
                 return null;
@@ -193,7 +193,7 @@ namespace GarbeLia
                 {
                     string ret;
                     int index = 0;
-                    int index1 = 0;
+                    int tries = 0;
                     do
                     {
                         ret = sendSocket("end[len=" + (guId.Length + index.ToString().Length) + "]" + guId + index, svrIpe);
@@ -216,8 +216,8 @@ namespace GarbeLia
                                 }
                             }
                         }
-                        index1++;
-                    } while ((ret == null || !ret.StartsWith("end")) && index1 < 400);
+                        tries++;
+                    } while ((ret == null || !ret.StartsWith("end")) && tries < 400);
                     sendSocket("clear[len=32]" + guId, svrIpe);
                 }
                 return sMessage;
@@ -837,7 +837,7 @@ namespace GarbeLia
             this.ShowInTaskbar = true;
         }
 
-        private void FrmMain_Resize(object sender, EventArgs e)
+        private void FrmMdiMain_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Minimized)
             {
@@ -1252,7 +1252,7 @@ namespace GarbeLia
         private void rSAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RSASample rsa = new RSASample();
-            rsa.GetKeyPair1();
+            rsa.GetKeyPair();
         }
 
         private void tsmTmsDbSetting_Click(object sender, EventArgs e)

@@ -61,7 +61,7 @@ namespace RegServerControl
         /// <summary>
         /// 生成一对1024位密钥，保存在程序目录下
         /// </summary>
-        public void GetKeyPair1()
+        public void GetKeyPair()
         {
             using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
             {
