@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace GarbeLia.MDIFrom
@@ -40,7 +39,6 @@ namespace GarbeLia.MDIFrom
             {
                 var list = FrmMdiMain.rsInfo?.DtRegInfo;
                 if (list == null) return;
-                int i = 0;
                 foreach (var registerInfo in list)
                 {
                     var gp = new GroupBox()
@@ -58,7 +56,6 @@ namespace GarbeLia.MDIFrom
                     var rbOld = new RadioButton() { Text = "旧Key", Name = "rbO" + registerInfo.Remark, AutoSize = true, Checked = !newOrOld };
                     rbOld.Location = new System.Drawing.Point(100, 20);
                     gp.Controls.Add(rbNew); gp.Controls.Add(rbOld);
-                    i++;
 
                     var p = new Panel();
                     p.Controls.Add(gp);
@@ -78,8 +75,7 @@ namespace GarbeLia.MDIFrom
             // Cleared first so that only modules still shown are returned. A duplicate Remark
             // makes Add throw.
             this.NewOrOld.Clear();
-            var plat = flpMain.Controls.Cast<Panel>().ToList();
-            foreach (Panel c in plat)
+            foreach (Panel c in flpMain.Controls)
             {
                 // Each panel holds only its group box, whose Tag carries the DataInfo.
                 Control gp = c.Controls[0];
